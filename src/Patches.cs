@@ -15,12 +15,12 @@ namespace BetterPedestrianPathfind
         {
             // The last argument is the only nonzero one here, so walking stays nearly free.
             // Crossings cost 5 and spawning costs 5 in the first slot.
-            PathfindCostInfo testinfo_walking = new PathfindCostInfo(0, 0, 0, 0.01f);
-            PathfindCostInfo testinfo_crosswalk = new PathfindCostInfo(0, 0, 0, 5);
+            PathfindCostInfo walkingCost = new PathfindCostInfo(0, 0, 0, 0.01f);
+            PathfindCostInfo crosswalkCost = new PathfindCostInfo(0, 0, 0, 5);
             // Unsafe crossings pay the same 5 as safe ones plus 1000 in the second slot, so routes
             // avoid them unless nothing else connects.
-            PathfindCostInfo testinfo_unsafe_crosswalk = new PathfindCostInfo(0, 1000, 0, 5);
-            PathfindCostInfo testinfo_spawn = new PathfindCostInfo(5, 0, 0, 0);
+            PathfindCostInfo unsafeCrosswalkCost = new PathfindCostInfo(0, 1000, 0, 5);
+            PathfindCostInfo spawnCost = new PathfindCostInfo(5, 0, 0, 0);
 
             ManualLogSource logger = BepInEx.Logging.Logger.CreateLogSource(MyPluginInfo.PLUGIN_GUID);
             logger.LogInfo("Override PedestrianPathfind called");
@@ -30,10 +30,10 @@ namespace BetterPedestrianPathfind
                 
             PathfindPedestrianData val = new PathfindPedestrianData
             {
-                m_WalkingCost = testinfo_walking.ToPathfindCosts(),
-                m_CrosswalkCost = testinfo_crosswalk.ToPathfindCosts(),
-                m_UnsafeCrosswalkCost = testinfo_unsafe_crosswalk.ToPathfindCosts(),
-                m_SpawnCost = testinfo_spawn.ToPathfindCosts()
+                m_WalkingCost = walkingCost.ToPathfindCosts(),
+                m_CrosswalkCost = crosswalkCost.ToPathfindCosts(),
+                m_UnsafeCrosswalkCost = unsafeCrosswalkCost.ToPathfindCosts(),
+                m_SpawnCost = spawnCost.ToPathfindCosts()
             };
             entityManager.SetComponentData(entity, val);
             // Returning false skips the game's own Initialize, so only these costs are written.
