@@ -28,14 +28,13 @@ namespace BetterPedestrianPathfind
             // own.
             BepInEx.Logging.Logger.Sources.Remove(logger);
                 
-            PathfindPedestrianData val = new PathfindPedestrianData
+            entityManager.SetComponentData(entity, new PathfindPedestrianData
             {
                 m_WalkingCost = walkingCost.ToPathfindCosts(),
                 m_CrosswalkCost = crosswalkCost.ToPathfindCosts(),
                 m_UnsafeCrosswalkCost = unsafeCrosswalkCost.ToPathfindCosts(),
                 m_SpawnCost = spawnCost.ToPathfindCosts()
-            };
-            entityManager.SetComponentData(entity, val);
+            });
             // Returning false skips the game's own Initialize, so only these costs are written.
             return false;
         }
